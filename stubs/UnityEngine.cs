@@ -40,7 +40,7 @@ namespace UnityEngine
 
     public static class Random
     {
-        static System.Random random = new();
+        static System.Random random = new(0);
 
         public static float Range(float min, float max) => min + random.NextSingle() * (max - min);
     }

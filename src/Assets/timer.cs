@@ -49,6 +49,6 @@ public class SimpleTimer : MonoBehaviour
     {
         int minutes = Mathf.FloorToInt(secondsElapsed / 60);
         int seconds = Mathf.FloorToInt(secondsElapsed % 60);
-        timerText.text = seconds.ToString();
+        timerText.text = (minutes * 60 + seconds).ToString();
     }
 }
