@@ -47,8 +47,6 @@ public class SimpleTimer : MonoBehaviour
 
     public void UpdateTimerText()
     {
-        int minutes = Mathf.FloorToInt(secondsElapsed / 60);
-        int seconds = Mathf.FloorToInt(secondsElapsed % 60);
-        timerText.text = (minutes * 60 + seconds).ToString();
+        timerText.text = Mathf.FloorToInt(secondsElapsed).ToString();
     }
 }
